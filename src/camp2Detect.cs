@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class camp2Detect : MonoBehaviour {
+
+	private bool AdsBtn;
+
+	void OnTriggerEnter(Collider other)
+	{
+		if(other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 5 ){
+			// Levels 5 and 15 finish two seconds after a Player enters. Other levels ignore this
+			// zone.
+			Invoke("func1", 2.0f);
+		} 
+		else if(other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 15 ){
+			Invoke("func1", 2.0f);
+		}
+		
+	}
+	void func1(){
+		
+		PlayerPrefs.SetInt("levelNumb", PlayerPrefs.GetInt("levelNumb") + 1);
+		PlayerPrefs.SetInt("winorretry", 1);
+		Application.LoadLevel("TryAgain");
+	}
+}
