@@ -59,7 +59,7 @@ public static class Host
 		else if (verb == "enter" && w.Length > 2)
 			Touch(Find(w[1]), GameObject.FindGameObjectWithTag(w[2]), "OnTriggerEnter");
 		else if (verb == "crash" && w.Length > 1)
-			Touch(GameObject.FindGameObjectWithTag(w[1]), Find("simple"), "OnCollisionEnter");
+			Touch(Engine.objects.FirstOrDefault(o => o.tag == w[1] && o.activeInHierarchy && o.GetComponent<Collider>() != null), Find("simple"), "OnCollisionEnter");
 		else if (verb == "look" && w.Length == 1)
 			Console.WriteLine(Look());
 		else
@@ -92,6 +92,8 @@ public static class Host
 		foreach (GameObject o in Engine.objects.Where(o => o.activeInHierarchy && o.GetComponent<Canvas>() == null && !Hidden(o.transform)))
 		{
 			s.Append("\n" + o.name + " " + o.transform.position);
+			if (o.transform.rotation.eulerAngles.y != 0)
+				s.Append(" heading " + o.transform.rotation.eulerAngles.y.ToString("F1", CultureInfo.InvariantCulture));
 			if (o.GetComponent<Text>() != null)
 				s.Append(" \"" + o.GetComponent<Text>().text + "\"");
 			if (o.GetComponent<Button>() != null)

@@ -145,6 +145,7 @@ public static class Scenes
 
 		Add<Rigidbody>("traffic1").gameObject.AddComponent<addVelocity>();
 		Add<Rigidbody>("traffic2").gameObject.AddComponent<addVelocity2>();
+		Make("wall").AddComponent<Collider>();
 		Make("barrier", "onedestroy").AddComponent<Collider>();
 		Make("grass", "Never").AddComponent<Collider>();
 	}
