@@ -43,15 +43,27 @@ public class JobTests
 	static int Pref(string key) { return PlayerPrefs.GetInt(key); }
 	static int Count(string text, string line) { return text.Split('\n').Count(l => l.Trim() == line); }
 
+	static void Won(int nextLevel)
+	{
+		Assert.Equal("TryAgain", Engine.scene);
+		Assert.Equal(nextLevel, Pref("levelNumb"));
+		Assert.Equal(1, Pref("winorretry"));
+	}
+
+	static void Lost()
+	{
+		Assert.Equal("TryAgain", Engine.scene);
+		Assert.Equal(0, Pref("winorretry"));
+	}
+
 	[Fact]
 	public void LevelOneIsWonByLoadingTheJeepThenTheCougar()
 	{
 		Play("click play", "click levels 1", "enter LandRover_1 Trailer", "enter body_1 Trailer");
-		Assert.Equal("TryAgain", Engine.scene);
+		Won(2);
 		Assert.True(Shown("imageComplete"));
 		Assert.True(Shown("nextBtn"));
 		Assert.False(Shown("tryBtn"));
-		Assert.Equal(2, Pref("levelNumb"));
 	}
 
 	[Fact]
@@ -147,8 +159,7 @@ public class JobTests
 		Assert.Equal("Game", Engine.scene);
 		Assert.Equal("00:01", Shows("timing"));
 		More("wait 0.6");
-		Assert.Equal("TryAgain", Engine.scene);
-		Assert.Equal(0, Pref("winorretry"));
+		Lost();
 		Assert.Contains("AdMob showNativeBannerRelative 280x250 BOTTOM_LEFT", printed);
 	}
 
@@ -206,9 +217,7 @@ public class JobTests
 		Assert.Equal(onTrailer, At(moveless));
 		Assert.True(Shown("mrap_buffalo_veh_1"));
 		More("enter mrap_buffalo_veh_1 Trailer");
-		Assert.Equal("TryAgain", Engine.scene);
-		Assert.Equal(level + 1, Pref("levelNumb"));
-		Assert.Equal(1, Pref("winorretry"));
+		Won(level + 1);
 	}
 
 	[Fact]
@@ -220,9 +229,7 @@ public class JobTests
 		Assert.Equal("(-95.39, 0.03, -114.00)", At("movelessCougar(Clone)"));
 		Assert.Equal("(-47.41, 1.92, -55.09)", At("jeep(Clone)"));
 		More("enter LandRover_1 Level3");
-		Assert.Equal("TryAgain", Engine.scene);
-		Assert.Equal(14, Pref("levelNumb"));
-		Assert.Equal(1, Pref("winorretry"));
+		Won(14);
 	}
 
 	[Theory]
@@ -235,9 +242,7 @@ public class JobTests
 		Play("click levels " + level, "enter simple " + camp, "wait 1");
 		Assert.Equal("Game", Engine.scene);
 		More("wait 1");
-		Assert.Equal("TryAgain", Engine.scene);
-		Assert.Equal(level + 1, Pref("levelNumb"));
-		Assert.Equal(1, Pref("winorretry"));
+		Won(level + 1);
 	}
 
 	[Fact]
@@ -275,16 +280,14 @@ public class JobTests
 		Assert.Equal("80%", Shows("CrashText"));
 		Assert.Equal("Game", Engine.scene);
 		More("crash Untagged");
-		Assert.Equal("TryAgain", Engine.scene);
-		Assert.Equal(0, Pref("winorretry"));
+		Lost();
 	}
 
 	[Fact]
 	public void OnedestroyLosesAtOnce()
 	{
 		Play("click levels 2", "crash onedestroy");
-		Assert.Equal("TryAgain", Engine.scene);
-		Assert.Equal(0, Pref("winorretry"));
+		Lost();
 	}
 
 	[Fact]
