@@ -12,13 +12,14 @@ using Xunit;
 // the example host's scenes and commands.
 public class JobTests
 {
-	string printed;
+	StringWriter output = new StringWriter();
+
+	// What the host printed since the last Play or More began.
+	string printed { get { return output.ToString(); } }
 
 	// Starts the game afresh, as the example host does, and plays the commands.
 	void Play(params string[] commands)
 	{
-		StringWriter output = new StringWriter();
-		Console.SetOut(output);
 		EndingScreen.levelbool = false;
 		Host.Start();
 		More(commands);
@@ -26,11 +27,10 @@ public class JobTests
 
 	void More(params string[] commands)
 	{
-		StringWriter output = new StringWriter();
+		output = new StringWriter();
 		Console.SetOut(output);
 		foreach (string command in commands)
 			Host.Run(command);
-		printed = output.ToString();
 	}
 
 	static GameObject Obj(string name) { return Engine.objects.FirstOrDefault(o => o.name == name); }
