@@ -118,7 +118,7 @@ public class PauseSetting : MonoBehaviour
 		{
 			button.Play();
 		}
-		Time.timeScale = 1;
+		Time.timeScale = pauseCanvas.enabled ? 0 : 1;
 		QuitCanvas.enabled = false;
 		Admob.Instance ().showBannerRelative (AdSize.Banner, AdPosition.TOP_RIGHT, 0, "defaultBanner");
 	}

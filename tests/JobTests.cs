@@ -301,6 +301,10 @@ public class JobTests
 		Assert.Equal("02:00", Shows("timing"));
 		Assert.Equal("Game", Engine.scene);
 		Assert.Equal(1, Count(printed, "StartApp showAd"));
+		More("key escape", "click NoBtn", "wait 200");
+		Assert.True(On("pauseCanvas"));
+		Assert.False(On("QuitCanvas"));
+		Assert.Equal("02:00", Shows("timing"));
 		More("click Resume", "click pause", "click Resume", "click CityCAr");
 		Assert.Equal(1, Time.timeScale);
 		Assert.True(On("RCCCanvas"));
