@@ -23,6 +23,7 @@ public class Destroyer : MonoBehaviour {
         // Hitting an "onedestroy" object fails the stage at once, whatever the count.
         if (other.gameObject.tag == "onedestroy") {
             AdsFunc();
+            return;
         }
             i++;
             Crash.text = (i*20).ToString() + "%";
