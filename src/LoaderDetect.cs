@@ -24,7 +24,7 @@ public class LoaderDetect : MonoBehaviour
 			if (PlayerPrefs.GetInt ("levelNumb") == 1 || PlayerPrefs.GetInt ("levelNumb") == 11) {
 				// The LandRover_1 collider sits two levels below the vehicle root, so the
 				// grandparent is destroyed. body_1 in level 7 is only one level down.
-				Destroy (other.gameObject.transform.parent.gameObject.transform.parent.gameObject.gameObject);
+				Destroy (other.gameObject.transform.parent.gameObject.transform.parent.gameObject);
 				Instantiate (MoveLessJeep, new Vector3 (-17.02f, 1.88f, 141.48f), Quaternion.Euler (0, 161.732f, 0));
 				Instantiate (cougar, new Vector3 (-68f, 0.42f, 206.24f), Quaternion.Euler (0, 180f, 0));
 			}
@@ -42,7 +42,7 @@ public class LoaderDetect : MonoBehaviour
 		}
 		if (other.gameObject.name == "LandRover_1") {
 			if (PlayerPrefs.GetInt ("levelNumb") == 4 || PlayerPrefs.GetInt ("levelNumb") == 14) {
-				Destroy (other.gameObject.transform.parent.gameObject.transform.parent.gameObject.gameObject);
+				Destroy (other.gameObject.transform.parent.gameObject.transform.parent.gameObject);
 				Instantiate (MoveLessJeep, new Vector3 (-47.45f, 1.88f, -55.57f), Quaternion.Euler (0, 272.343f, 0));
 				Instantiate (Buffalo, new Vector3 (-46.96f, 0f, -106.12f), Quaternion.Euler (-0.0002f, 272.87f, 1.539f));
 			}

@@ -98,8 +98,6 @@ namespace UnityEngine
 			get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
-		public GameObject gameObject { get { return this; } }
-
 		public void SetActive(bool value) { activeSelf = value; }
 
 		public T GetComponent<T>() where T : Component
