@@ -15,12 +15,12 @@ public class Camp10Destect : MonoBehaviour {
     void OnTriggerEnter(Collider other) {
         if (other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 10) {
 
-            Invoke("func1",2);
+            Invoke("FinishLevel",2);
         }
         else if (other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 20)
         {
 
-            Invoke("func1", 2);
+            Invoke("FinishLevel", 2);
         }
     }
 
@@ -28,7 +28,7 @@ public class Camp10Destect : MonoBehaviour {
     /// <summary>
     /// The stage is read again when the delayed call runs, not when the player entered.
     /// </summary>
-    void func1()
+    void FinishLevel()
     {
         if (PlayerPrefs.GetInt("levelNumb") == 10)
         {

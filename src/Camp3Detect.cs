@@ -12,17 +12,17 @@ public class Camp3Detect : MonoBehaviour {
         // This checkpoint completes only stages 2 and 12, after a 2-second delay.
         if (other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 2) {
 
-            Invoke("func1",2);
+            Invoke("FinishLevel",2);
         }
         else if (other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 12)
         {
 
-            Invoke("func1", 2);
+            Invoke("FinishLevel", 2);
         }
     }
 
 
-    void func1()
+    void FinishLevel()
     {
         // Saves the next stage (for example 2 becomes 3) and marks the result as a win before the
         // result screen loads.

@@ -43,7 +43,7 @@ public class PlayScreen : MonoBehaviour
 			StartCanvas.enabled = false;
 			LevelCanvas.enabled = false;
 			QuitCanvas.enabled = false;
-			func1 ();
+			ShowStartCanvas ();
 		}
 	}
 	
@@ -59,7 +59,7 @@ public class PlayScreen : MonoBehaviour
 		}
 	}
 	
-	void func1()
+	void ShowStartCanvas()
 	{
 		LoadingCanvas.enabled = false;
 		StartCanvas.enabled = true;

@@ -9,14 +9,14 @@ public class camp2Detect : MonoBehaviour {
 		if(other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 5 ){
 			// Levels 5 and 15 finish two seconds after a Player enters. Other levels ignore this
 			// zone.
-			Invoke("func1", 2.0f);
+			Invoke("FinishLevel", 2.0f);
 		} 
 		else if(other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 15 ){
-			Invoke("func1", 2.0f);
+			Invoke("FinishLevel", 2.0f);
 		}
 		
 	}
-	void func1(){
+	void FinishLevel(){
 		
 		PlayerPrefs.SetInt("levelNumb", PlayerPrefs.GetInt("levelNumb") + 1);
 		PlayerPrefs.SetInt("winorretry", 1);

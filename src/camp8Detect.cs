@@ -9,14 +9,14 @@ public class camp8Detect : MonoBehaviour {
 		// Levels 8 and 18 finish two seconds after a Player enters, and the saved level then
 		// advances by one.
 		if(other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 8 ){
-			Invoke("func1", 2.0f);
+			Invoke("FinishLevel", 2.0f);
 		} 
 		else if(other.gameObject.tag == "Player" && PlayerPrefs.GetInt("levelNumb") == 18 ){
-			Invoke("func1", 2.0f);
+			Invoke("FinishLevel", 2.0f);
 		}
 		
 	}
-	void func1(){
+	void FinishLevel(){
 		
 		PlayerPrefs.SetInt("levelNumb", PlayerPrefs.GetInt("levelNumb") + 1);
 		PlayerPrefs.SetInt("winorretry", 1);
