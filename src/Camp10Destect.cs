@@ -5,7 +5,7 @@ using UnityEngine.Advertisements;
 
 public class Camp10Destect : MonoBehaviour {
 
-    bool AdsBtn;
+    bool adShown;
    
 
     /// <summary>

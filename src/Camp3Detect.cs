@@ -5,7 +5,7 @@ using UnityEngine.Advertisements;
 
 public class Camp3Detect : MonoBehaviour {
 
-    bool AdsBtn;
+    bool adShown;
    
 
     void OnTriggerEnter(Collider other) {

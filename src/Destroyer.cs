@@ -3,7 +3,7 @@ using UnityEngine.UI;
 
 public class Destroyer : MonoBehaviour {
     
-    bool AdsBtn;
+    bool adShown;
 
     int i;
     public Text Crash;

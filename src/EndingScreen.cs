@@ -11,7 +11,7 @@ public class EndingScreen : MonoBehaviour {
     public GameObject tryBtn,nextBtn,loadImage,imageFailed,imageComplete;
     public AudioSource button;
 
-    bool AdsBtn;
+    bool adShown;
 
     public static bool levelbool = false;
 
@@ -27,8 +27,8 @@ public class EndingScreen : MonoBehaviour {
             nextBtn.SetActive(false);
             imageFailed.SetActive(true);
             imageComplete.SetActive(false);
-            // AdsBtn limits this screen instance to one interstitial attempt.
-            if (AdsBtn == false)
+            // adShown limits this screen instance to one interstitial attempt.
+            if (adShown == false)
             {
 
                 // On failure the ad networks are tried in this order. The first ready one is
@@ -57,7 +57,7 @@ public class EndingScreen : MonoBehaviour {
                     StartAppWrapper.showAd();
                 }
 
-                AdsBtn = true;
+                adShown = true;
             }
         }
         else if(PlayerPrefs.GetInt("winorretry") == 1)
@@ -66,7 +66,7 @@ public class EndingScreen : MonoBehaviour {
             nextBtn.SetActive(true);
             imageFailed.SetActive(false);
             imageComplete.SetActive(true);
-            if (AdsBtn == false)
+            if (adShown == false)
             {
                 // On success, Unity Ads is tried before Heyzap, the reverse of the failure order.
                 if (Advertisement.IsReady())
@@ -91,7 +91,7 @@ public class EndingScreen : MonoBehaviour {
                     StartAppWrapper.showAd();
                 }
 
-                AdsBtn = true;
+                adShown = true;
             }
         }
 	}

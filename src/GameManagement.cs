@@ -36,7 +36,7 @@ public class GameManagement : MonoBehaviour
 	public GameObject locker1;
 	public GameObject locker2a;
 	public GameObject locker2b;
-	private bool AdsBtn = false;
+	private bool adShown = false;
 
 	public GameObject FirstTen;
 	public GameObject SecondTen;
@@ -58,10 +58,10 @@ public class GameManagement : MonoBehaviour
 		// running until the new scene loads, so this block can run on more than one frame.
 		if (timer <= 1)
 		{
-			// AdsBtn keeps the interstitial and banner to one showing per scene instance. Networks
+			// adShown keeps the interstitial and banner to one showing per scene instance. Networks
 			// are tried in the order Heyzap, Unity Ads, AdMob, with StartApp used when none
 			// reports ready.
-			if (AdsBtn == false)
+			if (adShown == false)
 			{
 				if(HZInterstitialAd.IsAvailable())
 				{
@@ -84,7 +84,7 @@ public class GameManagement : MonoBehaviour
 					StartAppWrapper.showAd();
 				}
 				Admob.Instance().showNativeBannerRelative(new AdSize(280,250), AdPosition.BOTTOM_LEFT, 0, "YOUR_ADMOB_NATIVE_AD_UNIT_ID", "Native3");
-				AdsBtn = true;
+				adShown = true;
 			}
 			// 0 tells the TryAgain scene the level was lost; LoaderDetect writes 1 on a win.
 			PlayerPrefs.SetInt ("winorretry",0);

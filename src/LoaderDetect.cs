@@ -16,7 +16,7 @@ public class LoaderDetect : MonoBehaviour
 	public GameObject MoveLessJeep;
 	public GameObject MoveLessCougar;
 	public GameObject Buffalo;
-	private bool AdsBtn = false;
+	private bool adShown = false;
 
 	void OnTriggerEnter (Collider other)
 	{

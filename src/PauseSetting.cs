@@ -16,7 +16,7 @@ public class PauseSetting : MonoBehaviour
 	public Canvas QuitCanvas;
 
 	public AudioSource button;
-	private bool AdsBtn = false;
+	private bool adShown = false;
 	void Update()
 	{
 		// GetKey is true on every frame the key is held, so this repeats each frame. timeScale 0
@@ -37,7 +37,7 @@ public class PauseSetting : MonoBehaviour
 	{
 		// One interstitial per scene instance. Here Unity Ads is tried before Heyzap, the reverse
 		// of the level-end order.
-		if (AdsBtn == false)
+		if (adShown == false)
 		{
 			if (Advertisement.IsReady ()) {
 				Advertisement.Show ();
@@ -57,7 +57,7 @@ public class PauseSetting : MonoBehaviour
 				StartAppWrapper.showAd();
 			}
 			Admob.Instance ().showBannerRelative (AdSize.MediumRectangle, AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
-			AdsBtn = true;
+			adShown = true;
 		}
 		if(PlayerPrefs.GetInt ("SoundOnOff") == 0)
 		{

@@ -6,7 +6,7 @@ public class UnloadTruck : MonoBehaviour {
 	public GameObject cougar;
 	public GameObject MoveLessJeep;
 	public GameObject MoveLessCougar;
-	private bool AdsBtn;
+	private bool adShown;
 
 	void OnTriggerEnter(Collider other){
 		print (other.gameObject.name);

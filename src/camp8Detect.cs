@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class camp8Detect : MonoBehaviour {
 
-	private bool AdsBtn;
+	private bool adShown;
 	
 	void OnTriggerEnter(Collider other)
 	{
