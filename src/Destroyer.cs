@@ -5,16 +5,16 @@ public class Destroyer : MonoBehaviour {
     
     bool adShown;
 
-    int i;
+    int crashes;
     public Text Crash;
     // Use this for initialization
     void Start () {
-        i = 0;
+        crashes = 0;
 	}
 
     /// <summary>
-    /// Each crash adds 20% to the crash display. The stage fails on the fifth crash (i = 5, shown
-    /// as 100%).
+    /// Each crash adds 20% to the crash display. The stage fails on the fifth crash (crashes = 5,
+    /// shown as 100%).
     /// </summary>
     void OnCollisionEnter(Collision other) {
         // Objects tagged "Never" are ignored entirely and never count as a crash.
@@ -22,19 +22,19 @@ public class Destroyer : MonoBehaviour {
         {
         // Hitting an "onedestroy" object fails the stage at once, whatever the count.
         if (other.gameObject.tag == "onedestroy") {
-            AdsFunc();
+            FailLevel();
             return;
         }
-            i++;
-            Crash.text = (i*20).ToString() + "%";
-        if (i > 4)
+            crashes++;
+            Crash.text = (crashes*20).ToString() + "%";
+        if (crashes > 4)
         {
-            AdsFunc();
+            FailLevel();
         }
         }
     }
 
-    void AdsFunc() {
+    void FailLevel() {
         // A "winorretry" of 0 tells the result screen to show the failed layout.
         PlayerPrefs.SetInt("winorretry", 0);
         UnityEngine.SceneManagement.SceneManager.LoadScene("TryAgain");
