@@ -13,7 +13,7 @@ public class EndingScreen : MonoBehaviour {
 
     bool adShown;
 
-    public static bool levelbool = false;
+    public static bool openLevelList = false;
 
     // Use this for initialization
     void Awake () {
@@ -142,7 +142,7 @@ public class EndingScreen : MonoBehaviour {
         SceneManager.LoadScene("StartScreen");
         loadImage.SetActive(true);
         // A static field, so its value outlives the scene change.
-        levelbool = true;
+        openLevelList = true;
     }
 
     public void FireFighter() {

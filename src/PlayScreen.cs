@@ -30,12 +30,12 @@ public class PlayScreen : MonoBehaviour
 			soundoff.SetActive(true);
 		}
 		Admob.Instance().showBannerRelative(AdSize.MediumRectangle, AdPosition.BOTTOM_LEFT, 0, "defaultBanner");
-		// When EndingScreen.levelbool is set, the level list opens directly. Clearing it keeps
+		// When EndingScreen.openLevelList is set, the level list opens directly. Clearing it keeps
 		// later visits on the start screen.
-		if(EndingScreen.levelbool)
+		if(EndingScreen.openLevelList)
 		{
 			LevelCanvas.enabled = true;
-			EndingScreen.levelbool = false;
+			EndingScreen.openLevelList = false;
 		}
 		else
 		{

@@ -20,7 +20,7 @@ public class JobTests
 	// Starts the game afresh, as the example host does, and plays the commands.
 	void Play(params string[] commands)
 	{
-		EndingScreen.levelbool = false;
+		EndingScreen.openLevelList = false;
 		Host.Start();
 		More(commands);
 	}
