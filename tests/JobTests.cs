@@ -8,7 +8,7 @@ using Xunit;
 // The engine stand-in is static state: one test at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test a job of ../shared/JOBS.md, then the rules the jobs rest on; each plays the game through
+// One test a job of the game, then the rules the jobs rest on; each plays the game through
 // the example host's scenes and commands.
 public class JobTests
 {
